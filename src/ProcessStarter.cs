@@ -1,0 +1,58 @@
+using System;
+using System.Diagnostics;
+
+namespace SoftProtectPro.Special
+{
+    /// <summary>
+    /// Provide starting of any process (file) you want
+    /// </summary>
+    public class ProcessStarter
+    {
+        /// <summary>
+        /// Singleton. The constructor is hide.
+        /// </summary>
+        ProcessStarter()
+        {
+        }
+
+        /// <summary>
+        /// Start the process: file (any file you want)
+        /// </summary>
+        /// <param name="path">Program to run or document to open with its program</param>
+        /// <param name="waitForExit">Wait until the started process ends</param>
+        public static void Start(string path, bool waitForExit)
+        {
+            start(path, string.Empty, waitForExit);
+        }
+
+        /// <summary>
+        /// Start a program with a command, the current process goes on
+        /// </summary>
+        public static void StartWithContinueCurrent(string path, Commands command, bool waitForExit)
+        {
+            start(path, command.ToString(), waitForExit);
+        }
+
+        private static void start(string path, string arguments, bool waitForExit)
+        {
+            try
+            {
+                Process process = Process.Start(new ProcessStartInfo(path, arguments));
+                if (waitForExit && process != null)
+                {
+                    process.WaitForExit();
+                }
+            }
+            catch (Exception ex)
+            {
+                Logger.Add("ProcessStarter logging:\\\\ ");
+                Logger.LogException(ex.Message);
+            }
+        }
+
+        public enum Commands
+        {
+            WhatDoYouWantFromMeGiveMeYourLicenseInfoPlease
+        }
+    }
+}
