@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using System.Threading;
 
 namespace SoftProtectPro.Special
 {
@@ -9,41 +8,39 @@ namespace SoftProtectPro.Special
     /// </summary>
     public class ReportProgress : Form
     {
-        private Thread showDialog;
         private ProgressBar progressBar;
         private Button btnCancel;
-        private System.Windows.Forms.Timer timerRefresh;
-        private volatile int steps = 0;
-        private volatile bool complete = false;
-        private volatile bool cancelled = false;
+        private bool cancelled = false;
 
+        /// <summary>
+        /// Show the progress; the caller's thread works on and calls ReportProgressStep(), which lets the window live
+        /// </summary>
         public ReportProgress(string caption)
         {
             InitializeComponent();
             Text = caption;
-
-            showDialog = new Thread(() =>
-            {
-                ShowDialog();
-            });
-            showDialog.IsBackground = true;
-            showDialog.Start();
+            Show();
+            Application.DoEvents();
         }
 
         public void ReportProgressStep()
         {
-            steps++;
+            progressBar.Value = Math.Min(progressBar.Value + 1, progressBar.Maximum);
+            Application.DoEvents();
         }
 
         public void Finish()
         {
-            complete = true;
+            if (!IsDisposed)
+            {
+                Close();
+            }
         }
 
         public void Cancel()
         {
             cancelled = true;
-            complete = true;
+            Finish();
         }
 
         public bool Cancelled
@@ -59,21 +56,6 @@ namespace SoftProtectPro.Special
             Cancel();
         }
 
-        private void ReportProgress_Load(object sender, EventArgs e)
-        {
-            timerRefresh.Start();
-        }
-
-        private void timerRefresh_Tick(object sender, EventArgs e)
-        {
-            progressBar.Value = Math.Min(steps, progressBar.Maximum);
-            if (complete)
-            {
-                timerRefresh.Stop();
-                Close();
-            }
-        }
-
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -85,10 +67,8 @@ namespace SoftProtectPro.Special
 
         private void InitializeComponent()
         {
-            this.components = new System.ComponentModel.Container();
             this.progressBar = new System.Windows.Forms.ProgressBar();
             this.btnCancel = new System.Windows.Forms.Button();
-            this.timerRefresh = new System.Windows.Forms.Timer(this.components);
             this.SuspendLayout();
             // 
             // progressBar
@@ -108,11 +88,6 @@ namespace SoftProtectPro.Special
             this.btnCancel.UseVisualStyleBackColor = true;
             this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 
-            // timerRefresh
-            // 
-            this.timerRefresh.Interval = 100;
-            this.timerRefresh.Tick += new System.EventHandler(this.timerRefresh_Tick);
-            // 
             // ReportProgress
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -124,7 +99,6 @@ namespace SoftProtectPro.Special
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.Name = "ReportProgress";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Load += new System.EventHandler(this.ReportProgress_Load);
             this.ResumeLayout(false);
 
         }
