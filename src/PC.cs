@@ -114,7 +114,7 @@ namespace SoftProtectPro.Special
                 ManagementObjectSearcher drives = new ManagementObjectSearcher("SELECT * FROM Win32_LogicalDisk");
                 foreach (ManagementObject drive in drives.Get())
                 {
-                    if (drive["Name"].ToString() + @"\" == name)
+                    if (drive["Name"].ToString() + System.IO.Path.DirectorySeparatorChar == name)
                         return result = Convert.ToInt64(drive["FreeSpace"].ToString());
                 }
             }
