@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.IO;
 
 namespace SoftProtectPro.Special
 {
@@ -37,7 +38,13 @@ namespace SoftProtectPro.Special
         {
             try
             {
-                Process process = Process.Start(new ProcessStartInfo(path, arguments));
+                ProcessStartInfo info = new ProcessStartInfo(path, arguments);
+                // Mono's shell execute does not reach the desktop's opener here: name it for a document
+                if (Environment.OSVersion.Platform == PlatformID.Unix && Path.GetExtension(path).ToLower() != ".exe")
+                {
+                    info = new ProcessStartInfo("xdg-open", "\"" + path + "\"");
+                }
+                Process process = Process.Start(info);
                 if (waitForExit && process != null)
                 {
                     process.WaitForExit();
