@@ -30,12 +30,15 @@ namespace SoftProtectPro.Tests
         }
 
         /// <summary>
-        /// Waits for a window with this title (a message box is titled "SoftProtect"), then presses the key there.
+        /// Waits for a window with this title (a message box is titled "SoftProtect"), then presses the key there
+        /// until it is gone (Mono drops a key that comes too early).
         /// Disposing it waits a little for the key press, and ends the wait where the window never came.
         /// </summary>
         public static IDisposable PressWhenShown(string title, string key)
         {
-            return new KeyPress(Process.Start(new ProcessStartInfo("xdotool", "search --sync --name \"^" + title + "$\" windowfocus --sync key " + key)
+            string search = " --onlyvisible --name \\\"^" + title + "$\\\"";
+            return new KeyPress(Process.Start(new ProcessStartInfo("sh", "-c \"window=$(xdotool search --sync" + search + " | head -n 1); while xdotool search" + search
+                + " > /dev/null; do xdotool windowfocus --sync $window key " + key + "; sleep 0.5; done\"")
             {
                 UseShellExecute = false
             }));
