@@ -40,6 +40,7 @@ namespace SoftProtectPro.Special
             this.lblNewPassword = new System.Windows.Forms.Label();
             this.txtBoxNewPassword = new System.Windows.Forms.TextBox();
             this.pnlMain = new System.Windows.Forms.Panel();
+            this.linkLblChangePIN = new System.Windows.Forms.LinkLabel();
             this.pnlChangePassword.SuspendLayout();
             this.pnlMain.SuspendLayout();
             this.SuspendLayout();
@@ -152,15 +153,27 @@ namespace SoftProtectPro.Special
             this.txtBoxNewPassword.Size = new System.Drawing.Size(124, 20);
             this.txtBoxNewPassword.TabIndex = 1;
             // 
+            // linkLblChangePIN
+            // 
+            this.linkLblChangePIN.AutoSize = true;
+            this.linkLblChangePIN.Location = new System.Drawing.Point(6, 82);
+            this.linkLblChangePIN.Name = "linkLblChangePIN";
+            this.linkLblChangePIN.Size = new System.Drawing.Size(63, 13);
+            this.linkLblChangePIN.TabIndex = 5;
+            this.linkLblChangePIN.TabStop = true;
+            this.linkLblChangePIN.Text = "Change PIN";
+            this.linkLblChangePIN.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLblChangePIN_LinkClicked);
+            // 
             // pnlMain
             // 
+            this.pnlMain.Controls.Add(this.linkLblChangePIN);
             this.pnlMain.Controls.Add(this.lblRequest);
             this.pnlMain.Controls.Add(this.btnCancel);
             this.pnlMain.Controls.Add(this.btnAccept);
             this.pnlMain.Controls.Add(this.txtBoxPinCode);
             this.pnlMain.Location = new System.Drawing.Point(0, 2);
             this.pnlMain.Name = "pnlMain";
-            this.pnlMain.Size = new System.Drawing.Size(144, 86);
+            this.pnlMain.Size = new System.Drawing.Size(144, 100);
             this.pnlMain.TabIndex = 7;
             // 
             // PinCode
@@ -169,7 +182,7 @@ namespace SoftProtectPro.Special
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.btnCancel;
-            this.ClientSize = new System.Drawing.Size(363, 89);
+            this.ClientSize = new System.Drawing.Size(363, 103);
             this.Controls.Add(this.pnlMain);
             this.Controls.Add(this.pnlChangePassword);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
@@ -200,5 +213,6 @@ namespace SoftProtectPro.Special
         private System.Windows.Forms.Button btnAcceptNewPassword;
         private System.Windows.Forms.TextBox txtBoxOldPassword;
         private System.Windows.Forms.Label lblOldPassword;
+        private System.Windows.Forms.LinkLabel linkLblChangePIN;
     }
 }
