@@ -27,6 +27,7 @@ namespace SoftProtectPro.Special
             byte[] tmpSource = ASCIIEncoding.ASCII.GetBytes(filenameTmp);
             MD5 md5 = new MD5CryptoServiceProvider();
             byte[] tmpHash = md5.ComputeHash(tmpSource, 0, tmpSource.Length);
+            md5.Dispose();
             filenameTmp = BitConverter.ToString(tmpHash).Replace("-", string.Empty);
 
             string s = Path.GetTempFileName();

@@ -19,7 +19,8 @@ namespace SoftProtectPro.Special
                 {
                     while (true)
                     {
-                        lblTime.Text = "Time left: " + (DateTime.Now - startWaiting).ToString();
+                        if (IsHandleCreated)
+                            BeginInvoke(new MethodInvoker(() => lblTime.Text = "Time left: " + (DateTime.Now - startWaiting).ToString()));
                         Thread.Sleep(100);
                     }
                 });
@@ -31,6 +32,7 @@ namespace SoftProtectPro.Special
                     ShowDialog(); 
                 });
             showDialog.IsBackground = true;
+            showDialog.SetApartmentState(ApartmentState.STA);
             showDialog.Start();
         }
 
@@ -45,7 +47,8 @@ namespace SoftProtectPro.Special
             {
                 while (true)
                 {
-                    lblTime.Text = "Time left: " + (DateTime.Now - startWaiting).ToString();
+                    if (IsHandleCreated)
+                        BeginInvoke(new MethodInvoker(() => lblTime.Text = "Time left: " + (DateTime.Now - startWaiting).ToString()));
                     Thread.Sleep(100);
                 }
             });
@@ -57,6 +60,7 @@ namespace SoftProtectPro.Special
                 ShowDialog();
             });
             showDialog.IsBackground = true;
+            showDialog.SetApartmentState(ApartmentState.STA);
             showDialog.Start();
         }
 

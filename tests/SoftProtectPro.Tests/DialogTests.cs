@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using SoftProtectPro.Additional;
 using SoftProtectPro.Special;
@@ -111,6 +112,20 @@ namespace SoftProtectPro.Tests
             click(cancel, "btnRenameOldFile_Click");
             click(cancel, "btnCancel_Click");
             Assert.False(cancel.ReplaceOldWithNew || cancel.RenameOldFile || cancel.RenameNewFile);
+        }
+
+        [Fact]
+        public void WaitForOpenCountsTheTimeOnItsOwnStaWindowThread()
+        {
+            WaitForOpen wait = new WaitForOpen();
+            Label time = control<Label>(wait, "lblTime");
+            var updates = new System.Collections.Concurrent.ConcurrentQueue<string>();
+            time.TextChanged += (sender, e) => updates.Enqueue(Thread.CurrentThread.GetApartmentState() + " invoke required: " + time.InvokeRequired);
+            Thread.Sleep(1500);
+            wait.Invoke(new MethodInvoker(wait.Close));
+
+            Assert.NotEmpty(updates);
+            Assert.All(updates, update => Assert.Equal("STA invoke required: False", update));
         }
     }
 }
