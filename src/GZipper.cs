@@ -69,7 +69,7 @@ namespace SoftProtectPro.Special
                                 finally
                                 {
                                     if (compressionStream != null)
-                                        ((IDisposable)compressionStream).Dispose();
+                                        compressionStream.Dispose();
                                 }
                                 break;
 
@@ -89,7 +89,7 @@ namespace SoftProtectPro.Special
                                 finally
                                 {
                                     if (compressionStream != null)
-                                        ((IDisposable)compressionStream).Dispose();
+                                        compressionStream.Dispose();
                                 }
                                 break;
 
