@@ -30,12 +30,10 @@ namespace SoftProtectPro.Special
             md5.Dispose();
             filenameTmp = BitConverter.ToString(tmpHash).Replace("-", string.Empty);
 
-            string s = Path.GetTempFileName();
-            IOHelper.AddTempFile(s);
+            string tempFile = Path.GetTempFileName();
+            IOHelper.AddTempFile(tempFile);
 
-            filenameTmp = Path.Combine(Path.GetTempPath(), s.Replace(".tmp", filenameTmp) + extension);
-
-            return filenameTmp;
+            return Path.Combine(Path.GetTempPath(), tempFile.Replace(".tmp", filenameTmp) + extension);
         }
     }
 }

@@ -82,23 +82,21 @@ namespace SoftProtectPro.Additional
             }
         }
 
-        private static void addToRAR(string pathToFolder)
+        private static void addToZip(string pathToFolder)
         {
             string[] dirs = Directory.GetDirectories(pathToFolder);
             foreach (string dir in dirs)
             {
-                addToRAR(dir);
+                addToZip(dir);
 
                 string[] files = Directory.GetFiles(dir);
 
                 foreach (string file in files)
                 {
-                    string filepath = file;
-
                     DirectoryInfo dinf = new DirectoryInfo(dir);
                     string subName = dinf.FullName.Replace(dirZipRoot, Path.GetFileNameWithoutExtension(dirZipRoot));
 
-                    zip.AddFile(filepath, subName);
+                    zip.AddFile(file, subName);
                 }
             }
         }
@@ -126,7 +124,7 @@ namespace SoftProtectPro.Additional
 
                 dirZipRoot = pathToFolder;
 
-                addToRAR(pathToFolder);
+                addToZip(pathToFolder);
 
                 string[] files = Directory.GetFiles(pathToFolder);
 
@@ -159,10 +157,10 @@ namespace SoftProtectPro.Additional
                 return false;
             }
 
-            FileStream encran;
+            FileStream input;
             try
             {
-                encran = File.OpenRead(file);
+                input = File.OpenRead(file);
             }
             catch (Exception ex)
             {
@@ -192,7 +190,7 @@ namespace SoftProtectPro.Additional
                     string[] usbs = PC.GetUsbId();
                     foreach (string usb in usbs)
                     {
-                        if (Crypting.Process(ref encran,
+                        if (Crypting.Process(ref input,
                             ref temp,
                             usb + li.PinCode,
                             Crypting.cryptoMode.Encrypt,
@@ -208,7 +206,7 @@ namespace SoftProtectPro.Additional
                 case LicenseInfo.IdentityType.WorkStation:
                     string id = PC.GetMachineId();
 
-                    if (Crypting.Process(ref encran,
+                    if (Crypting.Process(ref input,
                             ref temp,
                             id + li.PinCode,
                             Crypting.cryptoMode.Encrypt,
@@ -220,7 +218,7 @@ namespace SoftProtectPro.Additional
                     }
                     break;
                 case LicenseInfo.IdentityType.None:
-                    if (Crypting.Process(ref encran,
+                    if (Crypting.Process(ref input,
                            ref temp,
                             li.PinCode,
                            Crypting.cryptoMode.Encrypt,
